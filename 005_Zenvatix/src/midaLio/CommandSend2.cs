@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace midaLio
+{
+    internal sealed class CommandSend2
+    {
+        [JsonProperty("message_type")]
+        public string MessageType { get; set; }
+
+        [JsonProperty("message")]
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+
+namespace midaLio
+{
+    #region CLASS SERIALIZATION
+
+    /// <summary>
+    /// Model of a list of messages
+    /// </summary>
+    internal sealed class MessagesResponse
+    {
+        /// <summary>
+        /// Defaults to an empty list, but JSON containing null for messages will set it to null.
+        /// </summary>
+        [JsonProperty("messages")]
+        public List<CommandSend2> Messages { get; set; }
+        
+        public MessagesResponse()
+        {
+            Messages = new List<CommandSend2>();
+        }
+    }
+
+    #endregion
+}
