@@ -1,9 +1,6 @@
 using System;
 using Crestron.SimplSharp;
 using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusLibrary;
-using Crestron.SimplSharp.CrestronIO;
-using SSMono;
 
 namespace UserModule_HEATMISERNEO_HELPER_ZENVATIX__V5_01
 {

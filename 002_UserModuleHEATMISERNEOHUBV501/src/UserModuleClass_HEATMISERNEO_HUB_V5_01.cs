@@ -1,6 +1,5 @@
 using System;
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 using Zenvatix.SimplSharp.HeatmiserNeo;
 using Crestron.Logos.SplusObjects;
 namespace UserModule_HEATMISERNEO_HUB_V5_01

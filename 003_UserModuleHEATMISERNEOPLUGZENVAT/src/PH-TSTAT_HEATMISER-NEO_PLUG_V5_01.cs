@@ -1,7 +1,6 @@
 using System;
 using Crestron.SimplSharp;
 using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusLibrary;
 using Zenvatix.SimplSharp.HeatmiserNeo;
 
 namespace UserModule_HEATMISERNEO_PLUG_ZENVATIX__V5_01

@@ -92,6 +92,7 @@ namespace midaLio
         private DateTime _lastChecked;
         private DateTime _nextCheck;
         private List<OAuthToken> _tokens;
+        private string _offlineKey;
 
         public LicenceStatus()
         {
@@ -156,6 +157,16 @@ namespace midaLio
         {
             _tokens = value;
         }
+
+        public string GetOfflineKey()
+        {
+            return _offlineKey;
+        }
+
+        public void SetOfflineKey(string value)
+        {
+            _offlineKey = value;
+        }
     }
 
     #endregion
@@ -213,7 +224,7 @@ namespace midaLio
             var licence = LicenceManager.GetInstance();
 
             //Internal events to update the status
-            licence.SetAccessTokensRetrieved(licence.GetStateChangedHandler() + new EventHandler<LicenceStateEventArgs>(OnLicenceStateChanged));
+            licence.SetStateChangedHandler(licence.GetStateChangedHandler() + new EventHandler<LicenceStateEventArgs>(OnLicenceStateChanged));
             // Each reset of the limit count takes a new counter value through OnLimitCountReset.
             licence.SetLimitCountReset(licence.GetLimitCountReset() + new EventHandler(OnLimitCountReset));
 
@@ -437,7 +448,7 @@ namespace midaLio
         public void Dispose()
         {
             //Internal events to update the status
-            LicenceManager.GetInstance().SetAccessTokensRetrieved(LicenceManager.GetInstance().GetStateChangedHandler() - new EventHandler<LicenceStateEventArgs>(OnLicenceStateChanged));
+            LicenceManager.GetInstance().SetStateChangedHandler(LicenceManager.GetInstance().GetStateChangedHandler() - new EventHandler<LicenceStateEventArgs>(OnLicenceStateChanged));
             // Removing works because delegate equality compares target and method, so a new
             // delegate matches the one added.
             LicenceManager.GetInstance().SetLimitCountReset(LicenceManager.GetInstance().GetLimitCountReset() - new EventHandler(OnLimitCountReset));

@@ -1,4 +1,5 @@
 using Crestron.SimplSharp;
+using midaLio;
 
 namespace Zenvatix.SimplSharp.HeatmiserNeo
 {
@@ -86,7 +87,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             {
                 if (device.HubId == HubId)
                 {
-                    device.HubHandler.Register(this);
+                    device.HubHandler.RegisterDevice(this);
                     // Wraps the name in a one-element list, for example DeviceName "Kitchen" gives
                     // ['Kitchen'].
                     _commonRoomNameParameter = string.Format("['{0}']", DeviceName);

@@ -1,4 +1,5 @@
 using Crestron.SimplSharp;
+using midaLio;
 
 namespace Zenvatix.SimplSharp.HeatmiserNeo
 {

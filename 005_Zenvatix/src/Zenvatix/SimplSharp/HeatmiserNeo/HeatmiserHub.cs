@@ -27,7 +27,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         private CTimer _pollTimer = null;
 
         private DeviceRegistry _deviceRegistry;
-        internal new DeviceRegistry SendRegisteredState() => _deviceRegistry;
+        internal DeviceRegistry HubHandler => _deviceRegistry;
 
         #region Delegates
 

@@ -1,4 +1,5 @@
 using System;
+using midaLio;
 
 namespace Zenvatix.SimplSharp.HeatmiserNeo
 {
@@ -595,7 +596,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// </summary>
         private void UpdateAverageTemp()
         {
-            var averageStringTemp = AverageTemperatures(DeviceData.RecentTemps);
+            var averageStringTemp = AverageTemperatures(DeviceData.RecentTemps.ToArray());
             var averageIntTemp = ConvertToInt(averageStringTemp);
 
             if (averageIntTemp == -1)
