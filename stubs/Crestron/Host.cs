@@ -46,6 +46,12 @@ namespace Crestron.Logos.SplusObjects
             return Find(module, name).Text;
         }
 
+        /// <summary>Every value written to the output, in order.</summary>
+        public static string[] Written(this SplusObject module, string name)
+        {
+            return Find(module, name).Written;
+        }
+
         private static Signal Find(SplusObject module, string name)
         {
             var found = module.SignalNames().FirstOrDefault(pair => pair.Value == name).Key;

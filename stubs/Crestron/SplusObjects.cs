@@ -156,6 +156,7 @@ namespace Crestron.Logos.SplusObjects
     public abstract class Signal
     {
         private readonly object _sync = new object();
+        private readonly List<string> _written = new List<string>();
         private string _value;
 
         protected Signal(uint index, SplusObject owner)
@@ -173,11 +174,18 @@ namespace Crestron.Logos.SplusObjects
             get { lock (_sync) { return _value; } }
         }
 
+        /// <summary>Every value written, in order, as text.</summary>
+        public string[] Written
+        {
+            get { lock (_sync) { return _written.ToArray(); } }
+        }
+
         /// <summary>Keeps the value and writes it to standard output when it is the first or a change.</summary>
         protected void Report(string value)
         {
             lock (_sync)
             {
+                _written.Add(value);
                 if (_value == value)
                 {
                     return;

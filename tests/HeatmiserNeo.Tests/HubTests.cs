@@ -1,5 +1,10 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Threading;
 using Crestron.Logos.SplusObjects;
-using UserModule_HEATMISERNEO_HUB_V5_01;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -8,22 +13,178 @@ namespace HeatmiserNeo.Tests
 {
     public class HubTests
     {
+        private static readonly Lazy<TestHub> Shared = new Lazy<TestHub>(() => new TestHub().Connected());
+
+        private static void AssertCommand(Action input, string sent, string reply)
+        {
+            var hub = Shared.Value;
+            TestHub.WaitForWrite(hub.Module, "LATESTMESSAGE__DOLLAR__", reply,
+                () => Assert.Equal(new[] { sent }, hub.Sent(input)));
+        }
+
         [Fact]
         public void StartWithAKeyThatDoesNotMatchRunsTheTrial()
         {
-            var hub = new UserModuleClass_HEATMISERNEO_HUB_V5_01("hub", "1", CrestronStringEncoding.eEncodingASCII);
-            hub.LogosSplusInitialize();
-            hub.SetParameter("IPADDRESS", "127.0.0.2");
-            hub.SetParameter("OPTIONALOFFLINEKEY", "ABCD-EFGH");
-            hub.SetParameter("APIKEY", "token");
-            hub.SetParameter("HUBID", "start");
-            hub.SetParameter("POLLFREQUENCY", "100");
-            hub.Start();
+            var hub = new TestHub(withNeoHub: false).Module;
 
             Assert.Equal("1", hub.Output("ISINTRIAL_FB"));
             Assert.Equal("1", hub.Output("ISLICENCED_FB"));
             Assert.Equal("0", hub.Output("ISINITIALISED_FB"));
             Assert.Equal("0", hub.Output("APICONNECTION_FB"));
+        }
+
+        [Fact]
+        public void InitialiseHubConnectsAndPollsRepeatedly()
+        {
+            var hub = new TestHub(pollFrequency: 30).Connected();
+            var module = hub.Module;
+
+            Assert.Equal("1", module.Output("APICONNECTION_FB"));
+            Assert.Equal("C", module.Output("TEMPERATUREFORMAT__DOLLAR__"));
+            Assert.Equal("0", module.Output("AWAY_FB"));
+            Assert.Equal("1", module.Output("HOLIDAY_FB"));
+            Assert.Equal("Sun Dec 20 10:00:00 2026", module.Output("HOLIDAYEND__DOLLAR__"));
+            Assert.Equal("2026", module.Output("HOLIDAYENDYEAR_FB__POUND__"));
+            Assert.Equal("12", module.Output("HOLIDAYENDMONTH_FB__POUND__"));
+            Assert.Equal("20", module.Output("HOLIDAYENDDAY_FB__POUND__"));
+            Assert.Equal("10", module.Output("HOLIDAYENDHOUR_FB__POUND__"));
+            Assert.Equal("0", module.Output("HOLIDAYENDMINUTE_FB__POUND__"));
+
+            TestHub.WaitFor(() => hub.NeoHub.Received.FindAll(c => c == "GET_LIVE_DATA 0").Count >= 3);
+        }
+
+        [Fact]
+        public void QueryDataPollsOnce()
+        {
+            var hub = Shared.Value;
+            TestHub.WaitForWrite(hub.Module, "LATESTMESSAGE__DOLLAR__", "Hub data updated",
+                () => Assert.Equal(new[] { "GET_LIVE_DATA 0", "GET_ENGINEERS 0", "GET_SYSTEM 0" },
+                    hub.Sent(() => hub.Module.Push("QUERYDATA"), 3)));
+        }
+
+        [Fact]
+        public void AwayOnAndOff()
+        {
+            var module = Shared.Value.Module;
+            AssertCommand(() => module.Push("AWAYON"), "AWAY_ON 0", "AWAY_ON received");
+            AssertCommand(() => module.Push("AWAYOFF"), "AWAY_OFF 0", "AWAY_OFF received");
+        }
+
+        [Fact]
+        public void StartHolidaySendsTheDatesEntered()
+        {
+            var module = Shared.Value.Module;
+            module.SetAnalog("HOLIDAYSTARTDAY__POUND__", 20);
+            module.SetAnalog("HOLIDAYSTARTMONTH__POUND__", 12);
+            module.SetAnalog("HOLIDAYSTARTYEAR__POUND__", 2026);
+            module.SetAnalog("HOLIDAYSTARTHOUR__POUND__", 10);
+            module.SetAnalog("HOLIDAYSTARTMINUTE__POUND__", 30);
+            module.SetAnalog("HOLIDAYENDDAY__POUND__", 3);
+            module.SetAnalog("HOLIDAYENDMONTH__POUND__", 1);
+            module.SetAnalog("HOLIDAYENDYEAR__POUND__", 2027);
+            module.SetAnalog("HOLIDAYENDHOUR__POUND__", 18);
+            module.SetAnalog("HOLIDAYENDMINUTE__POUND__", 45);
+
+            AssertCommand(() => module.Push("STARTHOLIDAY"), "HOLIDAY ['10300020122026'|'18450003012027']", "HOLIDAY received");
+        }
+
+        [Fact]
+        public void StartHolidayForDaysStartsNowAndEndsThatManyDaysLater()
+        {
+            var hub = Shared.Value;
+            hub.Module.SetAnalog("HOLIDAYFORDAYS__POUND__", 3);
+
+            var sent = hub.Sent(() => hub.Module.Push("STARTHOLIDAYFORDAYS"))[0];
+            var dates = sent.Split('\'');
+            var start = DateTime.ParseExact(dates[1], "HHmmssddMMyyyy", CultureInfo.InvariantCulture);
+            var end = DateTime.ParseExact(dates[3], "HHmmssddMMyyyy", CultureInfo.InvariantCulture);
+            Assert.InRange(start, DateTime.Now, DateTime.Now.AddSeconds(6));
+            Assert.Equal(TimeSpan.FromDays(3), end - start);
+        }
+
+        [Fact]
+        public void CancelHoliday()
+        {
+            AssertCommand(() => Shared.Value.Module.Push("CANCELHOLIDAY"), "CANCEL_HOLIDAY 0", "CANCEL_HOLIDAY received");
+        }
+
+        [Fact]
+        public void SetCelsiusAndFahrenheit()
+        {
+            var module = Shared.Value.Module;
+            AssertCommand(() => module.Push("SETCELCIUS"), "SET_TEMP_FORMAT 'C'", "SET_TEMP_FORMAT received");
+            AssertCommand(() => module.Push("SETFAHRENHEIT"), "SET_TEMP_FORMAT 'F'", "SET_TEMP_FORMAT received");
+        }
+
+        [Fact]
+        public void ImpossibleHolidaysAreNotSent()
+        {
+            var hub = Shared.Value;
+            hub.Module.SetAnalog("HOLIDAYSTARTMONTH__POUND__", 13);
+            hub.Module.SetAnalog("HOLIDAYFORDAYS__POUND__", 0);
+
+            var sent = hub.Sent(() =>
+            {
+                hub.Module.Push("STARTHOLIDAY");
+                hub.Module.Push("STARTHOLIDAYFORDAYS");
+                hub.Module.Push("CANCELHOLIDAY");
+            });
+            Assert.Equal(new[] { "CANCEL_HOLIDAY 0" }, sent);
+        }
+
+        [Fact]
+        public void NoNeoHubAtTheAddressLeavesTheHubUninitialised()
+        {
+            var module = new TestHub(withNeoHub: false).Module;
+            module.Push("INITIALISEHUB");
+            Thread.Sleep(1000);
+            module.Push("AWAYON");
+
+            Assert.Equal("0", module.Output("ISINITIALISED_FB"));
+            Assert.Equal("0", module.Output("APICONNECTION_FB"));
+            Assert.Null(module.Output("LATESTMESSAGE__DOLLAR__"));
+        }
+
+        [Fact]
+        public void AnApiKeyTheHubRefusesShowsItsError()
+        {
+            var hub = new TestHub(apiKey: "wrong");
+            hub.Module.Push("INITIALISEHUB");
+
+            TestHub.WaitFor(() => hub.Module.Output("LATESTMESSAGE__DOLLAR__") == "Invalid token");
+            Assert.Equal("0", hub.Module.Output("ISINITIALISED_FB"));
+        }
+
+        /// <summary>
+        /// The licence is one per process, and the other tests run a trial: the refused licence is
+        /// seen through the example, in a process of its own, started with no offline key.
+        /// </summary>
+        [Fact]
+        public void WithNoKeyTheLicenceIsRefusedAndNothingIsSent()
+        {
+            using (var neoHub = new NeoHub.NeoHubServer("127.0.0.250", TestHub.Token, TestHub.DataFile))
+            using (var example = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet",
+                       Path.Combine(AppContext.BaseDirectory, "Example.dll"))
+                   { RedirectStandardInput = true, RedirectStandardOutput = true }))
+            {
+                var output = new StringBuilder();
+                example.OutputDataReceived += (sender, e) => { lock (output) { output.AppendLine(e.Data); } };
+                example.BeginOutputReadLine();
+                example.StandardInput.Write("hub IPADDRESS 127.0.0.250\nhub APIKEY secret\nhub HUBID home\n" +
+                                            "hub POLLFREQUENCY 6000\nstart\nhub INITIALISEHUB\n");
+                example.StandardInput.Flush();
+                TestHub.WaitFor(() => { lock (output) { return output.ToString().Contains("hub LATESTMESSAGE__DOLLAR__ = Poll timer trigger"); } });
+                example.StandardInput.Write("hub AWAYON\n");
+                example.StandardInput.Close();
+                Assert.True(example.WaitForExit(10000));
+                example.WaitForExit();
+
+                var lines = output.ToString();
+                Assert.Contains("hub ISLICENCED_FB = 0", lines);
+                Assert.Contains("hub ISINTRIAL_FB = 0", lines);
+                Assert.EndsWith("hub LATESTMESSAGE__DOLLAR__ = Cannot execute command - Licence has expired", lines.TrimEnd());
+                Assert.Empty(neoHub.Received);
+            }
         }
     }
 }
