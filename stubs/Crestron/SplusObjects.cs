@@ -21,12 +21,6 @@ namespace Crestron.Logos.SplusObjects
 
     public class SignalEventArgs : EventArgs
     {
-        public SignalEventArgs(Signal signal)
-        {
-            Signal = signal;
-        }
-
-        public Signal Signal { get; private set; }
     }
 
     public class InputChangeHandlerWrapper
@@ -59,13 +53,9 @@ namespace Crestron.Logos.SplusObjects
         protected SplusObject(string instanceName, string referenceId, CrestronStringEncoding encoding)
         {
             InstanceName = instanceName;
-            ReferenceId = referenceId;
-            Encoding = encoding;
         }
 
         public string InstanceName { get; private set; }
-        public string ReferenceId { get; private set; }
-        public CrestronStringEncoding Encoding { get; private set; }
 
         public virtual void LogosSplusInitialize()
         {
@@ -219,7 +209,7 @@ namespace Crestron.Logos.SplusObjects
             {
                 foreach (var handler in OnDigitalPush)
                 {
-                    handler.Run(new SignalEventArgs(this));
+                    handler.Run(new SignalEventArgs());
                 }
             }
         }
@@ -252,7 +242,7 @@ namespace Crestron.Logos.SplusObjects
             UshortValue = value;
             foreach (var handler in OnAnalogChange)
             {
-                handler.Run(new SignalEventArgs(this));
+                handler.Run(new SignalEventArgs());
             }
         }
     }
@@ -390,14 +380,9 @@ namespace Crestron.Logos.SplusObjects
 
         internal CrestronString(CrestronStringEncoding encoding, int maxLength, SplusObject owner, Action<string> changed)
         {
-            Encoding = encoding;
             _maxLength = maxLength;
-            Owner = owner;
             _changed = changed;
         }
-
-        public CrestronStringEncoding Encoding { get; private set; }
-        public SplusObject Owner { get; private set; }
 
         /// <summary>Keeps at most the maximum length of the value.</summary>
         public void UpdateValue(string value)

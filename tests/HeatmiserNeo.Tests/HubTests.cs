@@ -1,8 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
-using System.IO;
-using System.Text;
 using System.Threading;
 using Crestron.Logos.SplusObjects;
 using Xunit;
@@ -13,13 +10,9 @@ namespace HeatmiserNeo.Tests
 {
     public class HubTests
     {
-        private static readonly Lazy<TestHub> Shared = new Lazy<TestHub>(() => new TestHub().Connected());
-
         private static void AssertCommand(Action input, string sent, string reply)
         {
-            var hub = Shared.Value;
-            TestHub.WaitForWrite(hub.Module, "LATESTMESSAGE__DOLLAR__", reply,
-                () => Assert.Equal(new[] { sent }, hub.Sent(input)));
+            TestHub.Shared.AssertCommand(TestHub.Shared.Module, input, sent, reply);
         }
 
         [Fact]
@@ -56,7 +49,7 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void QueryDataPollsOnce()
         {
-            var hub = Shared.Value;
+            var hub = TestHub.Shared;
             TestHub.WaitForWrite(hub.Module, "LATESTMESSAGE__DOLLAR__", "Hub data updated",
                 () => Assert.Equal(new[] { "GET_LIVE_DATA 0", "GET_ENGINEERS 0", "GET_SYSTEM 0" },
                     hub.Sent(() => hub.Module.Push("QUERYDATA"), 3)));
@@ -65,7 +58,7 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void AwayOnAndOff()
         {
-            var module = Shared.Value.Module;
+            var module = TestHub.Shared.Module;
             AssertCommand(() => module.Push("AWAYON"), "AWAY_ON 0", "AWAY_ON received");
             AssertCommand(() => module.Push("AWAYOFF"), "AWAY_OFF 0", "AWAY_OFF received");
         }
@@ -73,7 +66,7 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void StartHolidaySendsTheDatesEntered()
         {
-            var module = Shared.Value.Module;
+            var module = TestHub.Shared.Module;
             module.SetAnalog("HOLIDAYSTARTDAY__POUND__", 20);
             module.SetAnalog("HOLIDAYSTARTMONTH__POUND__", 12);
             module.SetAnalog("HOLIDAYSTARTYEAR__POUND__", 2026);
@@ -91,7 +84,7 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void StartHolidayForDaysStartsNowAndEndsThatManyDaysLater()
         {
-            var hub = Shared.Value;
+            var hub = TestHub.Shared;
             hub.Module.SetAnalog("HOLIDAYFORDAYS__POUND__", 3);
 
             var sent = hub.Sent(() => hub.Module.Push("STARTHOLIDAYFORDAYS"))[0];
@@ -105,13 +98,13 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void CancelHoliday()
         {
-            AssertCommand(() => Shared.Value.Module.Push("CANCELHOLIDAY"), "CANCEL_HOLIDAY 0", "CANCEL_HOLIDAY received");
+            AssertCommand(() => TestHub.Shared.Module.Push("CANCELHOLIDAY"), "CANCEL_HOLIDAY 0", "CANCEL_HOLIDAY received");
         }
 
         [Fact]
         public void SetCelsiusAndFahrenheit()
         {
-            var module = Shared.Value.Module;
+            var module = TestHub.Shared.Module;
             AssertCommand(() => module.Push("SETCELCIUS"), "SET_TEMP_FORMAT 'C'", "SET_TEMP_FORMAT received");
             AssertCommand(() => module.Push("SETFAHRENHEIT"), "SET_TEMP_FORMAT 'F'", "SET_TEMP_FORMAT received");
         }
@@ -119,7 +112,7 @@ namespace HeatmiserNeo.Tests
         [Fact]
         public void ImpossibleHolidaysAreNotSent()
         {
-            var hub = Shared.Value;
+            var hub = TestHub.Shared;
             hub.Module.SetAnalog("HOLIDAYSTARTMONTH__POUND__", 13);
             hub.Module.SetAnalog("HOLIDAYFORDAYS__POUND__", 0);
 
@@ -163,23 +156,14 @@ namespace HeatmiserNeo.Tests
         public void WithNoKeyTheLicenceIsRefusedAndNothingIsSent()
         {
             using (var neoHub = new NeoHub.NeoHubServer("127.0.0.250", TestHub.Token, TestHub.DataFile))
-            using (var example = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet",
-                       Path.Combine(AppContext.BaseDirectory, "Example.dll"))
-                   { RedirectStandardInput = true, RedirectStandardOutput = true }))
+            using (var example = new ExampleProcess())
             {
-                var output = new StringBuilder();
-                example.OutputDataReceived += (sender, e) => { lock (output) { output.AppendLine(e.Data); } };
-                example.BeginOutputReadLine();
-                example.StandardInput.Write("hub IPADDRESS 127.0.0.250\nhub APIKEY secret\nhub HUBID home\n" +
-                                            "hub POLLFREQUENCY 6000\nstart\nhub INITIALISEHUB\n");
-                example.StandardInput.Flush();
-                TestHub.WaitFor(() => { lock (output) { return output.ToString().Contains("hub LATESTMESSAGE__DOLLAR__ = Poll timer trigger"); } });
-                example.StandardInput.Write("hub AWAYON\n");
-                example.StandardInput.Close();
-                Assert.True(example.WaitForExit(10000));
-                example.WaitForExit();
+                example.Send("hub IPADDRESS 127.0.0.250\nhub APIKEY secret\nhub HUBID home\n" +
+                             "hub POLLFREQUENCY 6000\nstart\nhub INITIALISEHUB\n");
+                example.WaitFor("hub LATESTMESSAGE__DOLLAR__ = Poll timer trigger");
+                example.Send("hub AWAYON\n");
 
-                var lines = output.ToString();
+                var lines = example.Finish();
                 Assert.Contains("hub ISLICENCED_FB = 0", lines);
                 Assert.Contains("hub ISINTRIAL_FB = 0", lines);
                 Assert.EndsWith("hub LATESTMESSAGE__DOLLAR__ = Cannot execute command - Licence has expired", lines.TrimEnd());

@@ -28,14 +28,36 @@ namespace HeatmiserNeo.Tests
                 NeoHub = new NeoHubServer(Address, Token, DataFile);
             }
 
-            Module = new UserModuleClass_HEATMISERNEO_HUB_V5_01("hub", n.ToString(), CrestronStringEncoding.eEncodingASCII);
-            Module.LogosSplusInitialize();
-            Module.SetParameter("IPADDRESS", Address);
-            Module.SetParameter("OPTIONALOFFLINEKEY", offlineKey);
-            Module.SetParameter("APIKEY", apiKey);
-            Module.SetParameter("HUBID", HubId);
-            Module.SetParameter("POLLFREQUENCY", pollFrequency.ToString());
-            Module.Start();
+            Module = Start<UserModuleClass_HEATMISERNEO_HUB_V5_01>("hub", "IPADDRESS", Address, "OPTIONALOFFLINEKEY", offlineKey,
+                "APIKEY", apiKey, "HUBID", HubId, "POLLFREQUENCY", pollFrequency.ToString());
+        }
+
+        /// <summary>A hub connected to its neoHub stand-in, shared by the tests that only send commands.</summary>
+        public static TestHub Shared
+        {
+            get { return SharedHub.Value; }
+        }
+
+        private static readonly Lazy<TestHub> SharedHub = new Lazy<TestHub>(() => new TestHub().Connected());
+
+        /// <summary>Starts a module as the processor does, with parameters given as name, value, ...</summary>
+        public static T Start<T>(string instanceName, params string[] parameters) where T : SplusObject
+        {
+            var module = (T)Activator.CreateInstance(typeof(T), instanceName, "1", CrestronStringEncoding.eEncodingASCII);
+            module.LogosSplusInitialize();
+            for (var i = 0; i < parameters.Length; i += 2)
+            {
+                module.SetParameter(parameters[i], parameters[i + 1]);
+            }
+
+            module.Start();
+            return module;
+        }
+
+        /// <summary>Raises an input, asserts what the neoHub receives and waits for the reply on LATESTMESSAGE$.</summary>
+        public void AssertCommand(SplusObject module, Action input, string sent, string reply)
+        {
+            WaitForWrite(module, "LATESTMESSAGE__DOLLAR__", reply, () => Xunit.Assert.Equal(new[] { sent }, Sent(input)));
         }
 
         public static string DataFile
