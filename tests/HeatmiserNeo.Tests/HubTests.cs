@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Threading;
 using Crestron.Logos.SplusObjects;
 using Xunit;
 
@@ -129,8 +128,7 @@ namespace HeatmiserNeo.Tests
         public void NoNeoHubAtTheAddressLeavesTheHubUninitialised()
         {
             var module = new TestHub(withNeoHub: false).Module;
-            module.Push("INITIALISEHUB");
-            Thread.Sleep(1000);
+            TestHub.WaitForWrite(module, "ISINITIALISED_FB", "0", () => module.Push("INITIALISEHUB"));
             module.Push("AWAYON");
 
             Assert.Equal("0", module.Output("ISINITIALISED_FB"));
