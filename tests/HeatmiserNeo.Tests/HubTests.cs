@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using System.IO;
+using System.Runtime.Loader;
 using Crestron.Logos.SplusObjects;
 using Xunit;
 
@@ -43,6 +45,40 @@ namespace HeatmiserNeo.Tests
             Assert.Equal("0", module.Output("HOLIDAYENDMINUTE_FB__POUND__"));
 
             TestHub.WaitFor(() => hub.NeoHub.Received.FindAll(c => c == "GET_LIVE_DATA 0").Count >= 3);
+        }
+
+        [Fact]
+        public void EngineersDataThatFailsToParseLeavesTheRestOfThePollWorking()
+        {
+            var dataFile = Path.GetTempFileName();
+            File.WriteAllText(dataFile, File.ReadAllText(TestHub.DataFile).Replace("\"FROST_TEMP\": 12.0", "\"FROST_TEMP\": \"warm\""));
+            try
+            {
+                var module = new TestHub(dataFile: dataFile).Connected().Module;
+                Assert.Contains("Error", module.Written("LATESTMESSAGE__DOLLAR__"));
+            }
+            finally
+            {
+                File.Delete(dataFile);
+            }
+        }
+
+        /// <summary>
+        /// The hub registry is process-wide and holds the other tests' hubs: the last hub is
+        /// disposed in a copy of the library loaded on its own.
+        /// </summary>
+        [Fact]
+        public void AHubCanBeAddedAfterTheLastHubIsDisposed()
+        {
+            var library = new AssemblyLoadContext("fresh", true).LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, "HeatmiserNeo.dll"));
+            var hubType = library.GetType("Zenvatix.SimplSharp.HeatmiserNeo.HeatmiserHub");
+            dynamic first = Activator.CreateInstance(hubType);
+            first.Initialise("127.0.0.1", "", TestHub.Token, "first", 6000);
+            first.Dispose();
+
+            dynamic second = Activator.CreateInstance(hubType);
+            second.Initialise("127.0.0.1", "", TestHub.Token, "second", 6000);
+            Assert.Equal(1, library.GetType("midaLio.HubRegistry").GetMethod("HubCount").Invoke(null, null));
         }
 
         [Fact]

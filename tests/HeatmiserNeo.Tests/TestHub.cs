@@ -18,14 +18,15 @@ namespace HeatmiserNeo.Tests
         public const string Token = "secret";
         private static int _next = 10;
 
-        public TestHub(ushort pollFrequency = 6000, string apiKey = Token, bool withNeoHub = true, string offlineKey = "ABCD-EFGH")
+        public TestHub(ushort pollFrequency = 6000, string apiKey = Token, bool withNeoHub = true, string offlineKey = "ABCD-EFGH",
+            string dataFile = null)
         {
             var n = Interlocked.Increment(ref _next);
             Address = "127.0.0." + n;
             HubId = "hub" + n;
             if (withNeoHub)
             {
-                NeoHub = new NeoHubServer(Address, Token, DataFile);
+                NeoHub = new NeoHubServer(Address, Token, dataFile ?? DataFile);
             }
 
             Module = Start<UserModuleClass_HEATMISERNEO_HUB_V5_01>("hub", "IPADDRESS", Address, "OPTIONALOFFLINEKEY", offlineKey,

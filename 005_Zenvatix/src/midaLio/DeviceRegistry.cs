@@ -28,10 +28,10 @@ namespace midaLio
         private readonly Dictionary<string, AHeatmiserBaseDevice> _devices = new Dictionary<string, AHeatmiserBaseDevice>();
 
         /// <summary>
-        /// Static, so every registry instance shares one lock, and disposing any instance disposes
-        /// it for all of them.
+        /// One lock for each registry, guarding its own devices, so disposing one registry leaves
+        /// the others working.
         /// </summary>
-        private static CCriticalSection _lock = new CCriticalSection();
+        private CCriticalSection _lock = new CCriticalSection();
 
         public DeviceRegistry()
         {
@@ -145,22 +145,30 @@ namespace midaLio
         /// </summary>
         public void RefreshDeviceData()
         {
-            // Runs without the lock, and it reads only zones already present in the hub's current
-            // data.
-            foreach (var device in GetHub().CurrentData.Devices)
+            // Holds the lock, as registration does, and it reads only zones already present in
+            // the hub's current data.
+            try
             {
-                // Zones with no registered device are skipped, so devices added later get data on
-                // the next refresh.
-                if (!_devices.ContainsKey(device.ZoneName.TrimEnd()))
+                _lock.Enter();
+                foreach (var device in GetHub().CurrentData.Devices)
                 {
-                    continue;
-                }
+                    // Zones with no registered device are skipped, so devices added later get data on
+                    // the next refresh.
+                    if (!_devices.ContainsKey(device.ZoneName.TrimEnd()))
+                    {
+                        continue;
+                    }
 
-                // Replaces the data references on each registered device with those from the
-                // latest poll.
-                _devices[device.ZoneName.TrimEnd()].DeviceEngineerData = GetHub().ZonesEngineerData[device.ZoneName];
-                _devices[device.ZoneName.TrimEnd()].GlobalHubData = GetHub().GlobalHubData;
-                _devices[device.ZoneName.TrimEnd()].DeviceData = device;
+                    // Replaces the data references on each registered device with those from the
+                    // latest poll.
+                    _devices[device.ZoneName.TrimEnd()].DeviceEngineerData = GetHub().ZonesEngineerData[device.ZoneName];
+                    _devices[device.ZoneName.TrimEnd()].GlobalHubData = GetHub().GlobalHubData;
+                    _devices[device.ZoneName.TrimEnd()].DeviceData = device;
+                }
+            }
+            finally
+            {
+                _lock.Leave();
             }
         }
 

@@ -148,6 +148,9 @@ namespace midaLio
 
                 // Resources are released only when the last hub has been removed.
                 if (Hubs.Count != 0) return;
+
+                //This is the last instance to be removed from the collection so we dispose the object
+                ReleaseResources();
             }
             catch (Exception ex)
             {
@@ -158,9 +161,6 @@ namespace midaLio
             {
                 _lock.Leave();
             }
-
-            //This is the last instance to be removed from the collection so we dispose the object
-            ReleaseResources();
         }
 
         /// <summary>
@@ -276,17 +276,11 @@ namespace midaLio
         }
 
         /// <summary>
-        /// Dispose any objects not handled by the GC
+        /// Dispose any objects not handled by the GC. The shared lock stays, so a hub can be added
+        /// again later.
         /// </summary>
         public static void ReleaseResources()
         {
-            // Disposes the shared lock, so any later call that uses _lock would fail until the
-            // class is reloaded.
-            if (_lock != null)
-            {
-                _lock.Dispose();
-                _lock = null;
-            }
             if (_licence != null)
             {
                 _licence.Dispose();

@@ -99,10 +99,10 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         public const string READ_TIMECLOCK_COMMAND = "READ_TIMECLOCK";
         public const string SET_TIMECLOCK_COMMAND = "SET_TIMECLOCK";
         /// <summary>
-        /// The constant names are reversed from their values: disabling the timeclock sends a
-        /// MANUAL value, and enabling it sends MANUAL_OFF.
+        /// Manual mode is the timeclock turned off: disabling the timeclock sends MANUAL_ON, and
+        /// enabling it sends MANUAL_OFF.
         /// </summary>
-        public const string DISABLE_TIMECLOCK_COMMAND = "MANUNAL_ON";
+        public const string DISABLE_TIMECLOCK_COMMAND = "MANUAL_ON";
         public const string ENABLE_TIMECLOCK_COMMAND = "MANUAL_OFF";
         public const string TURN_PLUG_TIMER_ON_COMMAND = "TIMER_ON";
         public const string TURN_PLUG_TIMER_OFF_COMMAND = "TIMER_OFF";

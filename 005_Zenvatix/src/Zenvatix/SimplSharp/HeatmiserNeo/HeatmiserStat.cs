@@ -631,13 +631,14 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             InvokeIntDisplay(SetTempDisplay, setTempInt);
         }
 
-        /// <summary>
-        /// Unlike the other temperature updates, this one has no -1 guard, so an unparsable value
-        /// reaches the display as -1.
-        /// </summary>
         private void UpdateCoolTemp()
         {
             var coolTempInt = ConvertToInt(DeviceData.CoolTemp);
+
+            if (coolTempInt == -1)
+            {
+                return;
+            }
 
             InvokeIntDisplay(SetCoolDisplay, coolTempInt);
         }

@@ -299,6 +299,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                 JObject root = new JObject();
                 try
                 {
+                    locker.Enter();
                     root = JObject.Parse(data.Response);
                     Dictionary<string, EngineersData> retreivedEngineerData = new Dictionary<string, EngineersData>();
                     foreach (var device in root)
@@ -306,7 +307,6 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                         var dev = JsonConvert.DeserializeObject<EngineersData>(device.Value.ToString());
                         retreivedEngineerData.Add(device.Key, dev);
                     }
-                    locker.Enter();
                     engineerData = retreivedEngineerData;
                     return "Updated Engineers Data";
                 }
@@ -330,6 +330,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                 catch (Exception ex)
                 {
                     Log.LogError("HubToApiCommunication", "DeserialseData", "{0} - Error deserialising Livedata: {1}", parentHub.HubId, ex.Message);
+                    return "Error deserialising";
                 }
                 finally
                 {
