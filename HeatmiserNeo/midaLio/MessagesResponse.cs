@@ -15,11 +15,11 @@ namespace midaLio
         /// Defaults to an empty list, but JSON containing null for messages will set it to null.
         /// </summary>
         [JsonProperty("messages")]
-        public List<CommandSend2> Messages { get; set; }
+        public List<MessageEnvelope> Messages { get; set; }
         
         public MessagesResponse()
         {
-            Messages = new List<CommandSend2>();
+            Messages = new List<MessageEnvelope>();
         }
     }
 

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace midaLio
 {
-    internal sealed class CommandSend2
+    internal sealed class MessageEnvelope
     {
         [JsonProperty("message_type")]
         public string MessageType { get; set; }
