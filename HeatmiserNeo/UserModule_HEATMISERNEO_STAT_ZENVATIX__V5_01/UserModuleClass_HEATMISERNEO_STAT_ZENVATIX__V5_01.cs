@@ -88,7 +88,7 @@ namespace UserModule_HEATMISERNEO_STAT_ZENVATIX__V5_01
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 
                 __context__.SourceCodeLine = 122;
-                ((AHeatmiserBaseDevice)G_DEVICE).ConnectToHub();
+                G_DEVICE.ConnectToHub();
             }
             catch (Exception e) { ObjectCatchHandler(e); }
             finally { ObjectFinallyHandler(__SignalEventArg__); }
@@ -868,12 +868,8 @@ namespace UserModule_HEATMISERNEO_STAT_ZENVATIX__V5_01
                 G_DEVICE.HoldHourDisplay = new IntDisplayDelegate(ONHOLDHOUR);
                 __context__.SourceCodeLine = 404;
                 G_DEVICE.HoldMinuteDisplay = new IntDisplayDelegate(ONHOLDMINUTE);
-                // LatestMessageDisplay and IsRegisteredDisplay are set through the
-                // AHeatmiserBaseDevice cast, as is ConnectToHub. The cast selects the base-type
-                // member at compile time, so dropping it could bind to a different member if
-                // HeatmiserStat hides one of the same name.
                 __context__.SourceCodeLine = 405;
-                ((AHeatmiserBaseDevice)G_DEVICE).LatestMessageDisplay = new StringDisplayDelegate(ONLATESTMESSAGE);
+                G_DEVICE.LatestMessageDisplay = new StringDisplayDelegate(ONLATESTMESSAGE);
                 __context__.SourceCodeLine = 406;
                 G_DEVICE.AverageTempDisplay = new IntDisplayDelegate(ONAVERAGETEMPERATURE);
                 __context__.SourceCodeLine = 407;
@@ -911,7 +907,7 @@ namespace UserModule_HEATMISERNEO_STAT_ZENVATIX__V5_01
                 // Registration state arrives through the base-device delegate, unlike the
                 // thermostat-specific feedback around it.
                 __context__.SourceCodeLine = 423;
-                ((AHeatmiserBaseDevice)G_DEVICE).IsRegisteredDisplay = new IntDisplayDelegate(ONISREGISTERED);
+                G_DEVICE.IsRegisteredDisplay = new IntDisplayDelegate(ONISREGISTERED);
                 __context__.SourceCodeLine = 424;
                 G_DEVICE.IsTimeClockOnDisplay = new IntDisplayDelegate(ONISTIMECLOCKONDISPLAY);
                 __context__.SourceCodeLine = 425;
