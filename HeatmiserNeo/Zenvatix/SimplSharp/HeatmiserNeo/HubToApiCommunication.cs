@@ -13,7 +13,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
     public class HubToApiCommunication : IDisposable
     {
         #region Variables
-        string _IpAddress, _apiKey;
+        string _ipAddress, _apiKey;
         LiveData liveData;
         WebSocketClient client;
         Dictionary<string, EngineersData> engineerData;
@@ -32,7 +32,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// <param name="parentHub">The hub that created the hub to api communication</param>
         public HubToApiCommunication(string ipAddress, string apiKey, HeatmiserHub parentHub)
         {
-            _IpAddress = ipAddress;
+            _ipAddress = ipAddress;
             _apiKey = apiKey;
             this.parentHub = parentHub;
         }
@@ -87,7 +87,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// </summary>
         public void ConnectToWebSocket()
         {
-            if (string.IsNullOrEmpty(_IpAddress))
+            if (string.IsNullOrEmpty(_ipAddress))
             {
                 Log.LogError("HubToApiCommunication", "ConnectToWebSocket", "Please enter an IP address");
                 return;
@@ -95,7 +95,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             Log.LogInfo("HubToApiCommunication", "ConnectToWebSocket", "{0} - Attempting to connect to Hub API", parentHub.HubId);
 
             client = new WebSocketClient();
-            client.URL = "wss://" + _IpAddress;
+            client.URL = "wss://" + _ipAddress;
             client.Port = 4243;
             client.VerifyServerCertificate = false;
             client.SSL = true;
@@ -135,9 +135,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                 Log.LogError("HubToApiCommunication", "OnWebSocketReceive", "Web client disconnected");
                 return (int)errorCode;
             }
-            string receivedData;
-
-            receivedData = Encoding.UTF8.GetString(data, 0, (int)length);
+            var receivedData = Encoding.UTF8.GetString(data, 0, (int)length);
             var response = DeserialiseData(receivedData);
             if (response == "Hub data updated")
             {
@@ -162,11 +160,11 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// <summary>
         /// Create the json request for the send web command
         /// </summary>
-        /// <param name="commandTag">Name of the command</param>
-        /// <param name="command">Value of the command, including the devices it applies to</param>
-        string createMessageContent(string commandTag, string command)
+        /// <param name="command">Name of the command</param>
+        /// <param name="args">Value of the command, including the devices it applies to</param>
+        string createMessageContent(string command, string args)
         {
-            string messageContent = string.Format("{{\"token\":\"{0}\",\"COMMANDS\":[{{\"COMMAND\":\"{{'{1}':{2}}}\",\"COMMANDID\":1}}]}}", _apiKey, commandTag, command);
+            string messageContent = string.Format("{{\"token\":\"{0}\",\"COMMANDS\":[{{\"COMMAND\":\"{{'{1}':{2}}}\",\"COMMANDID\":1}}]}}", _apiKey, command, args);
 
             CommandSend request = new CommandSend
             {
@@ -174,16 +172,15 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                 Message = messageContent
             };
 
-            string jsonToSend = JsonConvert.SerializeObject(request);
-            return jsonToSend;
+            return JsonConvert.SerializeObject(request);
         }
         /// <summary>
         /// Send a web command to a device on the hub
         /// </summary>
-        /// <param name="inputCommand">Name of the command</param>
-        /// <param name="commandLocation">Value of the command, including the devices it applies to</param>
+        /// <param name="command">Name of the command</param>
+        /// <param name="args">Value of the command, including the devices it applies to</param>
         /// <param name="latestSender">The latest device sending a web command</param>
-        public string SendWebCommand(string inputCommand, string commandLocation, AHeatmiserBaseDevice latestSender)
+        public string SendWebCommand(string command, string args, AHeatmiserBaseDevice latestSender)
         {
             this.latestSender = latestSender;
             if (!HubRegistry.IsLicensed())
@@ -200,7 +197,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                     return "Cannot execute command - No connection to the hub";
                 }
             }
-            var messageToSend = createMessageContent(inputCommand, commandLocation);
+            var messageToSend = createMessageContent(command, args);
 
             try
             {
@@ -208,7 +205,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
                 const WebSocketClient.WEBSOCKET_PACKET_TYPES type = WebSocketClient.WEBSOCKET_PACKET_TYPES.LWS_WS_OPCODE_07__TEXT_FRAME;
                 var byteMessage = Encoding.UTF8.GetBytes(messageToSend);
                 uint length = (uint)byteMessage.Length;
-                client.Send(Encoding.UTF8.GetBytes(messageToSend), length, type, WebSocketClient.WEBSOCKET_PACKET_SEGMENT_CONTROL.WEBSOCKET_CLIENT_PACKET_END);
+                client.Send(byteMessage, length, type, WebSocketClient.WEBSOCKET_PACKET_SEGMENT_CONTROL.WEBSOCKET_CLIENT_PACKET_END);
             }
             catch (Exception ex)
             {
@@ -225,13 +222,13 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// <summary>
         /// Take the received data via web sockets and convert it into internal readable code
         /// </summary>
-        /// <param name="recievedJson">Data to be deserialised</param>
-        string DeserialiseData(string recievedJson)
+        /// <param name="receivedJson">Data to be deserialised</param>
+        string DeserialiseData(string receivedJson)
         {
             CommandResponse data;
             try
             {
-                data = JsonConvert.DeserializeObject<CommandResponse>(recievedJson);
+                data = JsonConvert.DeserializeObject<CommandResponse>(receivedJson);
             }
             catch (Exception ex)
             {
@@ -251,20 +248,20 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
 
                 try
                 {
-                        var cResponse = JsonConvert.DeserializeObject<CommandResponseResult>(data.Response);
-                        if (cResponse.Result != null)
+                        var commandResult = JsonConvert.DeserializeObject<CommandResponseResult>(data.Response);
+                        if (commandResult.Result != null)
                         {
-                            return cResponse.Result;
+                            return commandResult.Result;
                         }
                         else
                         {
-                            if (cResponse.Error.Contains("valid device"))
+                            if (commandResult.Error.Contains("valid device"))
                             {
                                 return "Device offline - Command failed";
                             }
                             else
                             {
-                                return cResponse.Error;
+                                return commandResult.Error;
                             }
                         }
                 }
@@ -296,18 +293,18 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             }
             else if (data.Response.Contains("FROST_TEMP"))
             {
-                JObject root = new JObject();
+                JObject root;
                 try
                 {
                     locker.Enter();
                     root = JObject.Parse(data.Response);
-                    Dictionary<string, EngineersData> retreivedEngineerData = new Dictionary<string, EngineersData>();
+                    Dictionary<string, EngineersData> retrievedEngineerData = new Dictionary<string, EngineersData>();
                     foreach (var device in root)
                     {
                         var dev = JsonConvert.DeserializeObject<EngineersData>(device.Value.ToString());
-                        retreivedEngineerData.Add(device.Key, dev);
+                        retrievedEngineerData.Add(device.Key, dev);
                     }
-                    engineerData = retreivedEngineerData;
+                    engineerData = retrievedEngineerData;
                     return "Updated Engineers Data";
                 }
                 catch (Exception ex)
