@@ -70,24 +70,24 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             if (_registered)
             {
                 Log.LogError("AHeatmiserBaseDevice", "ConnectToHub",
-                    "{0} - Already connected to a hub", new object[] { DeviceName });
+                    "{0} - Already connected to a hub", DeviceName);
                 return;
             }
 
             if (HubRegistry.HubCount() == 0)
             {
                 Log.LogError("AHeatmiserBaseDevice", "ConnectToHub",
-                    "No hubs found", new object[0]);
+                    "No hubs found");
                 return;
             }
 
             // Only the first hub with a matching HubId is used, because the loop returns on the
             // first match.
-            foreach (HeatmiserHub device in HubRegistry.GetHubs())
+            foreach (HeatmiserHub hub in HubRegistry.GetHubs())
             {
-                if (device.HubId == HubId)
+                if (hub.HubId == HubId)
                 {
-                    device.HubHandler.RegisterDevice(this);
+                    hub.DeviceRegistry.RegisterDevice(this);
                     // Wraps the name in a one-element list, for example DeviceName "Kitchen" gives
                     // ['Kitchen'].
                     _commonRoomNameParameter = string.Format("['{0}']", DeviceName);
@@ -96,7 +96,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             }
 
             Log.LogError("AHeatmiserBaseDevice", "ConnectToHub",
-                    "Unable to connect to hub - No hub contains device {0}", new object[] { DeviceName });
+                    "Unable to connect to hub - No hub contains device {0}", DeviceName);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             }
 
             Log.LogError("AHeatmiserBaseDevice", "SendCommandToHub",
-                "Cannot send command - {0} not connected to any hub", new object[] { DeviceName });
+                "Cannot send command - {0} not connected to any hub", DeviceName);
 
             return "Not connected to hub";
         }
@@ -157,8 +157,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         {
             if (displayDelegate != null)
             {
-                var val = message ? 1 : 0;
-                displayDelegate((ushort)val);
+                displayDelegate((ushort)(message ? 1 : 0));
             }
         }
 

@@ -20,41 +20,41 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         {
             // Each zone gets a running index across all hubs, starting at 0. With two hubs of
             // three zones each, the indexes run from 0 to 5.
-            var location = 0;
+            var index = 0;
             if (HubRegistry.HubCount() == 0)
             {
                 Log.LogError("HeatmiserConfigurationHelper", "QueryZones",
-                    "No hubs found", new object[0]);
+                    "No hubs found");
                 return;
             }
 
-            foreach (HeatmiserHub collection in HubRegistry.GetHubs())
+            foreach (HeatmiserHub hub in HubRegistry.GetHubs())
             {
                 // Hubs that have no data yet are skipped and use up no index.
-                if (collection.CurrentData != null)
+                if (hub.CurrentData != null)
                 {
-                    foreach (Device zone in collection.CurrentData.Devices)
+                    foreach (Device zone in hub.CurrentData.Devices)
                     {
-                        var data = string.Format("HubId: {0}, ZoneId: {1}", collection.HubId, zone.ZoneName);
+                        var data = string.Format("HubId: {0}, ZoneId: {1}", hub.HubId, zone.ZoneName);
                         // The delegate is copied to a local before the null check, so a change
                         // made during the loop cannot cause a null call.
                         var display = ZonesDisplay;
                         if (display != null)
                         {
-                            display((SimplSharpString)data, (ushort)location);
+                            display((SimplSharpString)data, (ushort)index);
                         }
                         // The index goes up even when no display is set, so it always counts the
                         // zones.
-                        location++;
+                        index++;
                     }
                 }
             }
 
             // Zero means no hub had any zones, including when no hub had data.
-            if (location == 0)
+            if (index == 0)
             {
                 Log.LogError("HeatmiserConfigurationHelper", "QueryZones",
-                    "No zones found in any hubs", new object[0]);
+                    "No zones found in any hubs");
             }
         }
     }

@@ -5,5 +5,5 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
     /// <summary>
     /// Event handler for configuration options
     /// </summary>
-    public delegate void ConfigurationHelperDelegate(SimplSharpString zones, ushort count);
+    public delegate void ConfigurationHelperDelegate(SimplSharpString zone, ushort index);
 }

@@ -27,7 +27,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         private CTimer _pollTimer = null;
 
         private DeviceRegistry _deviceRegistry;
-        internal DeviceRegistry HubHandler => _deviceRegistry;
+        internal DeviceRegistry DeviceRegistry => _deviceRegistry;
 
         #region Delegates
 
@@ -349,9 +349,8 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             try
             {
                 // Convert remaining string to a datetime object
-                System.DateTime holidayDate = System.DateTime.ParseExact(holidayData, "MMM dd HH:mm:ss yyyy",
-                                                                         System.Globalization.CultureInfo.InvariantCulture);
-                return holidayDate;
+                return System.DateTime.ParseExact(holidayData, "MMM dd HH:mm:ss yyyy",
+                                                  System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (System.Exception e)
             {

@@ -34,9 +34,9 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             // as 'Lamp'.
             string fullDeviceName = string.Format("'{0}'", DeviceName);
 
-            string postData = SendCommandToHub("TIMER_ON", fullDeviceName);
+            string response = SendCommandToHub("TIMER_ON", fullDeviceName);
             
-            SendLatestMessage(postData);
+            SendLatestMessage(response);
         }
 
         /// <summary>
@@ -46,9 +46,9 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         {
             string fullDeviceName = string.Format("'{0}'", DeviceName);
             
-            string postData = SendCommandToHub("TIMER_OFF", fullDeviceName);
+            string response = SendCommandToHub("TIMER_OFF", fullDeviceName);
             
-            SendLatestMessage(postData);
+            SendLatestMessage(response);
         }
 
         public override void OnDeviceUpdate()

@@ -10,7 +10,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// Four-character PIN that Initialise stores and Lock checks before sending; no other
         /// method uses it.
         /// </summary>
-        private string _mPin;
+        private string _pin;
         private IntDisplayDelegate _holdTempDisplay;
         private IntDisplayDelegate _frostProtectTempDisplay;
         private IntDisplayDelegate _switchDifferentialDisplay;
@@ -223,14 +223,14 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         }
 
         /// <summary>
-        /// Call this before any command, because Lock reads _mPin.Length and every command puts
+        /// Call this before any command, because Lock reads _pin.Length and every command puts
         /// DeviceName into its arguments.
         /// </summary>
         public void Initialise(string deviceName, string pin, string hubId)
         {
             DeviceName = deviceName;
 
-            _mPin = pin;
+            _pin = pin;
 
             HubId = hubId;
         }
@@ -241,7 +241,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// </summary>
         public void Lock()
         {
-            if (_mPin.Length != 4)
+            if (_pin.Length != 4)
             {
                 Log.LogError("HeatmiserStat", "Lock", "Pin must be 4 digits");
                 return;
@@ -251,7 +251,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             {
                 // Only the parse check matters here, so the result is thrown away; any exception
                 // it raises rejects the PIN.
-                int.Parse(_mPin);
+                int.Parse(_pin);
             }
             catch
             {
@@ -264,7 +264,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
             // "1234" for room Lounge gives [[1,2,3,4], 'Lounge'].
             const string argFormat = "[[{0},{1},{2},{3}], '{4}']";
 
-            var argString = string.Format(argFormat, _mPin[0], _mPin[1], _mPin[2], _mPin[3], DeviceName);
+            var argString = string.Format(argFormat, _pin[0], _pin[1], _pin[2], _pin[3], DeviceName);
 
             var messageToSend = SendCommandToHub("LOCK", argString);
 
@@ -816,8 +816,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         {
             try
             {
-                var convert = Convert.ToDouble(input);
-                return ConvertToInt(convert);
+                return ConvertToInt(Convert.ToDouble(input));
             }
             catch
             {
@@ -828,8 +827,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         private int ConvertToInt(double input)
         {
             // The cast drops the fraction, so 21.55 × 10 becomes 215.
-            var intTemp = (int)(input * 10);
-            return intTemp;
+            return (int)(input * 10);
         }
 
         private bool InvalidMinute(int input)
