@@ -43,7 +43,7 @@ namespace Zenvatix.SimplSharp.HeatmiserNeo
         /// Date and Time are both kept as raw strings from the hub.
         /// </summary>
         [JsonProperty("DATE")]
-        public string DATE { get; set; }
+        public string Date { get; set; }
 
         [JsonProperty("DEVICE_ID")]
         public int DeviceId { get; set; }
